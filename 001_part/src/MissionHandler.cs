@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MissionHandler : MonoBehaviour
+{
+	private GameObject player;
+
+	private GameObject actionCamera;
+
+	public GameObject[] spawn;
+
+	public MissionHandler()
+	{
+	}
+
+	public virtual void Start()
+	{
+		Handle_Levels();
+	}
+
+	/// <summary>
+	/// Only logs the selected mission; values other than 1 to 4 log nothing.
+	/// </summary>
+	public virtual void Handle_Levels()
+	{
+		int num = PlayerPrefs.GetInt("SelectMission");
+		if (num == 1)
+		{
+			Debug.Log("Mission 1");
+		}
+		else
+		{
+			if (num == 2)
+			{
+				Debug.Log("Mission 2");
+			}
+			else
+			{
+				if (num == 3)
+				{
+					Debug.Log("Mission 3");
+				}
+				else
+				{
+					if (num == 4)
+					{
+						Debug.Log("Mission 4");
+					}
+				}
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
