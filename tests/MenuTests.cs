@@ -111,8 +111,7 @@ public class MenuTests : GameTest
     [Fact]
     public void SoundSettingsAndDuplicateSounds()
     {
-        string silent = Play("pref Music 1", "pref FX 1", "frame", "load mission", "frame", "click 100 700", "frame");
-        Assert.DoesNotContain("Audio:", silent);
+        Assert.DoesNotContain("Audio:", Play("pref Music 1", "pref FX 1", "frame 100", "click 165 521"));
 
         Scenes.Start();
         Assert.DoesNotContain("Audio:", Play("pref Music 0", "pref BackSound 1", "frame"));
