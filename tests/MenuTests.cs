@@ -68,21 +68,17 @@ public class MenuTests : GameTest
     {
         // The game scene takes the Sound away: the way back to the levels is through the menu.
         string[] levels = { "load mainmenu", "frame", "load Level1", "frame" };
-        Play(levels);
-        Assert.DoesNotContain("LoadLevel", Play("click 395 320"));
-        Assert.Contains("LoadLevel: Game", Play("pref Level_1_2 1", "click 395 320"));
-        Assert.Equal(2, PlayerPrefs.GetInt("SelectLevel"));
-        Play(levels);
-        Assert.Contains("LoadLevel: Game", Play("click 140 320"));
-        Assert.Equal(1, PlayerPrefs.GetInt("SelectLevel"));
-
-        Play("pref night 1");
-        Play(levels);
-        Assert.DoesNotContain("LoadLevel", Play("click 395 320"));
-        Assert.Contains("LoadLevel: Game_N", Play("pref Level_1_2N 1", "click 395 320"));
-        Assert.Equal(2, PlayerPrefs.GetInt("SelectLevel"));
-        Play(levels);
-        Assert.Contains("LoadLevel: Game_N", Play("click 140 320"));
+        foreach ((int night, string key, string scene) in new[] { (0, "Level_1_2", "Game\n"), (1, "Level_1_2N", "Game_N\n") })
+        {
+            Play("pref night " + night);
+            Play(levels);
+            Assert.DoesNotContain("LoadLevel", Play("click 395 320"));
+            Assert.Contains("LoadLevel: " + scene, Play("pref " + key + " 1", "click 395 320"));
+            Assert.Equal(2, PlayerPrefs.GetInt("SelectLevel"));
+            Play(levels);
+            Assert.Contains("LoadLevel: " + scene, Play("click 140 320"));
+            Assert.Equal(1, PlayerPrefs.GetInt("SelectLevel"));
+        }
         Play(levels);
         Assert.Contains("LoadLevel: mission", Play("click 100 700"));
     }

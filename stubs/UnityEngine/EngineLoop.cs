@@ -111,11 +111,7 @@ namespace UnityEngine
             }
             foreach (Routine routine in coroutines.ToArray())
             {
-                if (!routine.owner || !routine.owner.gameObject.activeInHierarchy)
-                {
-                    coroutines.Remove(routine);
-                }
-                else if (Time.time >= routine.resumeAt && !Advance(routine))
+                if (!routine.owner || !routine.owner.gameObject.activeInHierarchy || Time.time >= routine.resumeAt && !Advance(routine))
                 {
                     coroutines.Remove(routine);
                 }
@@ -191,7 +187,7 @@ namespace UnityEngine
             {
                 foreach (Component component in gameObject.components.ToArray())
                 {
-                    if (component is MonoBehaviour behaviour && gameObject.activeInHierarchy && !doomed.Contains(gameObject) && !doomed.Contains(component) && !component.destroyed)
+                    if (component is MonoBehaviour behaviour && gameObject.activeInHierarchy && !doomed.Contains(gameObject) && !doomed.Contains(component))
                     {
                         yield return behaviour;
                     }
