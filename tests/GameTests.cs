@@ -155,11 +155,10 @@ public class GameTests : GameTest
     }
 
     [Fact]
-    public void MobileButtonsSwitchOnMultiTouch()
+    public void MobileButtonsLetTheFireButtonWorkWhileAiming()
     {
-        Play("frame");
-        Assert.False(Input.multiTouchEnabled);
         EnterGame(1, 1);
-        Assert.True(Input.multiTouchEnabled);
+        Play("touch Began 100 300 Began 900 150", "frame");
+        Assert.False(Active("duck_ahead"));
     }
 }

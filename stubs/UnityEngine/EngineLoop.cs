@@ -79,7 +79,8 @@ namespace UnityEngine
             Time.time += Time.deltaTime;
             GUI.click = nextClick;
             Input.key = nextKey;
-            Input.touches = nextTouches;
+            // Without multi-touch, only the first finger counts, as on a device.
+            Input.touches = Input.multiTouchEnabled || nextTouches.Length < 2 ? nextTouches : new[] { nextTouches[0] };
             nextClick = null;
             nextKey = null;
             nextTouches = new Touch[0];
