@@ -98,9 +98,10 @@ namespace UnityEngine
                 double along = (cx * direction.x + cy * direction.y + cz * direction.z) / length;
                 double apart = cx * cx + cy * cy + cz * cz - along * along;
                 double reach = sphere.radius * sphere.radius - apart;
-                if (reach >= 0 && along - Math.Sqrt(reach) >= 0 && along - Math.Sqrt(reach) < nearest)
+                double distance = along - Math.Sqrt(Math.Max(reach, 0));
+                if (reach >= 0 && distance >= 0 && distance < nearest)
                 {
-                    nearest = along - Math.Sqrt(reach);
+                    nearest = distance;
                     hitInfo.collider = sphere;
                 }
             }
