@@ -111,7 +111,7 @@ public class GameTests : GameTest
         Play("platform LinuxPlayer", "send Player OnMouseUp");
         Assert.False(Active("duck_ahead"));
 
-        ShootBothBirds();
+        Play("frame 20", "touch Began 100 300", "touch Moved 255 300", Fire, "frame");
         Assert.False(Drew("Button pauseButton") || Drew("DrawTexture bgMissionComplete"));
     }
 
