@@ -111,6 +111,8 @@ public class GameTests : GameTest
         Play("platform LinuxPlayer", "send Player OnMouseUp");
         Assert.False(Active("duck_ahead"));
 
+        // Not ShootBothBirds: its first fire press would start the attack, and with health 0 the
+        // game-over screen would hide the pause button for another reason.
         Play("frame 20", "touch Began 100 300", "touch Moved 255 300", Fire, "frame");
         Assert.False(Drew("Button pauseButton") || Drew("DrawTexture bgMissionComplete"));
     }
