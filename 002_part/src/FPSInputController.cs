@@ -167,9 +167,6 @@ public class FPSInputController : MonoBehaviour
         {
             if (!game_Over && !level_Complete && !game_pause)
             {
-                // Set on every GUI pass while play is live, so it overrides the released texture
-                // chosen in Update.
-                btn_GUITexture.texture = btn_Textures[1];
                 if (GUI.Button(new Rect(30, 600, 120, 140), "", zoomButton))
                 {
                     gunHanddle.Zoom();
