@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -178,22 +177,22 @@ public class Main_Menu : MonoBehaviour
 	{
 		for (int i = 0; i < 8; i++)
 		{
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_1"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_2"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_3"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_4"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_5"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_6"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_7"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_8"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_1N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_2N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_3N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_4N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_5N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_6N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_7N"), typeof(string)) as String, prefValue);
-			PlayerPrefs.SetInt(RuntimeServices.Coerce(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level_", i), "_8N"), typeof(string)) as String, prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_1", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_2", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_3", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_4", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_5", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_6", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_7", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_8", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_1N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_2N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_3N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_4N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_5N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_6N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_7N", prefValue);
+			PlayerPrefs.SetInt("Level_" + i + "_8N", prefValue);
 		}
 	}
 

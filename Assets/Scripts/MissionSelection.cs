@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -44,7 +43,7 @@ public class MissionSelection : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Music :", (object)PlayerPrefs.GetInt("Music")), "Sound :"), (object)PlayerPrefs.GetInt("FX")));
+		Debug.Log("Music :" + PlayerPrefs.GetInt("Music") + "Sound :" + PlayerPrefs.GetInt("FX"));
 		scale.x = Screen.width / originalWidth;
 		scale.y = Screen.height / originalHeight;
 		scale.z = 1;
@@ -88,11 +87,11 @@ public class MissionSelection : MonoBehaviour
 				sound.SendMessage("Play_FxSound");
 			}
 			PlayerPrefs.SetInt("SelectMission", Main_Menu.missionNumber);
-			Debug.Log(RuntimeServices.op_Addition("SelectMission", (object)Main_Menu.missionNumber));
+			Debug.Log("SelectMission" + Main_Menu.missionNumber);
 			Loader();
 			// Scene name is "Level" plus the mission number, for example "Level3"; such a scene
 			// must be in the build.
-			Application.LoadLevel(RuntimeServices.op_Addition("Level", (object)Main_Menu.missionNumber));
+			Application.LoadLevel("Level" + Main_Menu.missionNumber);
 		}
 		if (Main_Menu.missionNumber == Main_Menu.TOTALMISSIONS + 1)
 		{
@@ -111,7 +110,7 @@ public class MissionSelection : MonoBehaviour
 				birds[i].SetActive(false);
 			}
 		}
-		Debug.Log(RuntimeServices.op_Addition("Birds :", (object)Main_Menu.missionNumber));
+		Debug.Log("Birds :" + Main_Menu.missionNumber);
 		GUI.matrix = matrix;
 	}
 
