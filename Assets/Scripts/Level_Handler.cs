@@ -101,8 +101,8 @@ public class Level_Handler : MonoBehaviour
 	/// </summary>
 	public virtual void Handle_Level01()
 	{
-		int num = PlayerPrefs.GetInt("SelectLevel");
-		if (num == 1)
+		int selectedLevel = PlayerPrefs.GetInt("SelectLevel");
+		if (selectedLevel == 1)
 		{
 			if (!IsInstantiated)
 			{
@@ -126,7 +126,7 @@ public class Level_Handler : MonoBehaviour
 		}
 		else
 		{
-			if (num == 2)
+			if (selectedLevel == 2)
 			{
 				if (!IsInstantiated)
 				{
@@ -146,7 +146,7 @@ public class Level_Handler : MonoBehaviour
 			}
 			else
 			{
-				if (num == 3)
+				if (selectedLevel == 3)
 				{
 					if (!IsInstantiated)
 					{
@@ -166,7 +166,7 @@ public class Level_Handler : MonoBehaviour
 				}
 				else
 				{
-					if (num == 4)
+					if (selectedLevel == 4)
 					{
 						if (!IsInstantiated)
 						{
@@ -186,7 +186,7 @@ public class Level_Handler : MonoBehaviour
 					}
 					else
 					{
-						if (num == 5)
+						if (selectedLevel == 5)
 						{
 							if (!IsInstantiated)
 							{
@@ -206,7 +206,7 @@ public class Level_Handler : MonoBehaviour
 						}
 						else
 						{
-							if (num == 6)
+							if (selectedLevel == 6)
 							{
 								if (!IsInstantiated)
 								{
@@ -226,7 +226,7 @@ public class Level_Handler : MonoBehaviour
 							}
 							else
 							{
-								if (num == 7)
+								if (selectedLevel == 7)
 								{
 									if (!IsInstantiated)
 									{
@@ -246,7 +246,7 @@ public class Level_Handler : MonoBehaviour
 								}
 								else
 								{
-									if (num == 8)
+									if (selectedLevel == 8)
 									{
 										if (!IsInstantiated)
 										{
@@ -279,8 +279,8 @@ public class Level_Handler : MonoBehaviour
 	/// </summary>
 	public virtual void Handle_Level02()
 	{
-		int num = PlayerPrefs.GetInt("SelectLevel");
-		if (num == 1)
+		int selectedLevel = PlayerPrefs.GetInt("SelectLevel");
+		if (selectedLevel == 1)
 		{
 			if (!IsInstantiated)
 			{
@@ -300,7 +300,7 @@ public class Level_Handler : MonoBehaviour
 		}
 		else
 		{
-			if (num == 2)
+			if (selectedLevel == 2)
 			{
 				if (!IsInstantiated)
 				{
@@ -320,7 +320,7 @@ public class Level_Handler : MonoBehaviour
 			}
 			else
 			{
-				if (num == 3)
+				if (selectedLevel == 3)
 				{
 					if (!IsInstantiated)
 					{
@@ -340,7 +340,7 @@ public class Level_Handler : MonoBehaviour
 				}
 				else
 				{
-					if (num == 4)
+					if (selectedLevel == 4)
 					{
 						if (!IsInstantiated)
 						{
@@ -360,7 +360,7 @@ public class Level_Handler : MonoBehaviour
 					}
 					else
 					{
-						if (num == 5)
+						if (selectedLevel == 5)
 						{
 							if (!IsInstantiated)
 							{
@@ -380,7 +380,7 @@ public class Level_Handler : MonoBehaviour
 						}
 						else
 						{
-							if (num == 6)
+							if (selectedLevel == 6)
 							{
 								if (!IsInstantiated)
 								{
@@ -400,7 +400,7 @@ public class Level_Handler : MonoBehaviour
 							}
 							else
 							{
-								if (num == 7)
+								if (selectedLevel == 7)
 								{
 									if (!IsInstantiated)
 									{
@@ -420,7 +420,7 @@ public class Level_Handler : MonoBehaviour
 								}
 								else
 								{
-									if (num == 8)
+									if (selectedLevel == 8)
 									{
 										if (!IsInstantiated)
 										{
@@ -452,8 +452,8 @@ public class Level_Handler : MonoBehaviour
 	/// </summary>
 	public virtual void Handle_Level03()
 	{
-		int num = PlayerPrefs.GetInt("SelectLevel");
-		if (num == 1)
+		int selectedLevel = PlayerPrefs.GetInt("SelectLevel");
+		if (selectedLevel == 1)
 		{
 			if (!IsInstantiated)
 			{
@@ -473,7 +473,7 @@ public class Level_Handler : MonoBehaviour
 		}
 		else
 		{
-			if (num == 2)
+			if (selectedLevel == 2)
 			{
 				if (!IsInstantiated)
 				{
@@ -493,7 +493,7 @@ public class Level_Handler : MonoBehaviour
 			}
 			else
 			{
-				if (num == 3)
+				if (selectedLevel == 3)
 				{
 					if (!IsInstantiated)
 					{
@@ -513,7 +513,7 @@ public class Level_Handler : MonoBehaviour
 				}
 				else
 				{
-					if (num == 4)
+					if (selectedLevel == 4)
 					{
 						if (!IsInstantiated)
 						{
@@ -533,7 +533,7 @@ public class Level_Handler : MonoBehaviour
 					}
 					else
 					{
-						if (num == 5)
+						if (selectedLevel == 5)
 						{
 							if (!IsInstantiated)
 							{
@@ -553,7 +553,7 @@ public class Level_Handler : MonoBehaviour
 						}
 						else
 						{
-							if (num == 6)
+							if (selectedLevel == 6)
 							{
 								if (!IsInstantiated)
 								{
@@ -573,7 +573,7 @@ public class Level_Handler : MonoBehaviour
 							}
 							else
 							{
-								if (num == 7)
+								if (selectedLevel == 7)
 								{
 									if (!IsInstantiated)
 									{
@@ -593,7 +593,7 @@ public class Level_Handler : MonoBehaviour
 								}
 								else
 								{
-									if (num == 8)
+									if (selectedLevel == 8)
 									{
 										if (!IsInstantiated)
 										{
@@ -625,8 +625,8 @@ public class Level_Handler : MonoBehaviour
 	/// </summary>
 	public virtual void Handle_Level04()
 	{
-		int num = PlayerPrefs.GetInt("SelectLevel");
-		if (num == 1)
+		int selectedLevel = PlayerPrefs.GetInt("SelectLevel");
+		if (selectedLevel == 1)
 		{
 			if (!IsInstantiated)
 			{
@@ -646,7 +646,7 @@ public class Level_Handler : MonoBehaviour
 		}
 		else
 		{
-			if (num == 2)
+			if (selectedLevel == 2)
 			{
 				if (!IsInstantiated)
 				{
@@ -666,7 +666,7 @@ public class Level_Handler : MonoBehaviour
 			}
 			else
 			{
-				if (num == 3)
+				if (selectedLevel == 3)
 				{
 					if (!IsInstantiated)
 					{
@@ -686,7 +686,7 @@ public class Level_Handler : MonoBehaviour
 				}
 				else
 				{
-					if (num == 4)
+					if (selectedLevel == 4)
 					{
 						if (!IsInstantiated)
 						{
@@ -706,7 +706,7 @@ public class Level_Handler : MonoBehaviour
 					}
 					else
 					{
-						if (num == 5)
+						if (selectedLevel == 5)
 						{
 							if (!IsInstantiated)
 							{
@@ -726,7 +726,7 @@ public class Level_Handler : MonoBehaviour
 						}
 						else
 						{
-							if (num == 6)
+							if (selectedLevel == 6)
 							{
 								if (!IsInstantiated)
 								{
@@ -746,7 +746,7 @@ public class Level_Handler : MonoBehaviour
 							}
 							else
 							{
-								if (num == 7)
+								if (selectedLevel == 7)
 								{
 									if (!IsInstantiated)
 									{
@@ -766,7 +766,7 @@ public class Level_Handler : MonoBehaviour
 								}
 								else
 								{
-									if (num == 8)
+									if (selectedLevel == 8)
 									{
 										if (!IsInstantiated)
 										{

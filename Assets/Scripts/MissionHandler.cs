@@ -24,26 +24,26 @@ public class MissionHandler : MonoBehaviour
 	/// </summary>
 	public virtual void Handle_Levels()
 	{
-		int num = PlayerPrefs.GetInt("SelectMission");
-		if (num == 1)
+		int selectedMission = PlayerPrefs.GetInt("SelectMission");
+		if (selectedMission == 1)
 		{
 			Debug.Log("Mission 1");
 		}
 		else
 		{
-			if (num == 2)
+			if (selectedMission == 2)
 			{
 				Debug.Log("Mission 2");
 			}
 			else
 			{
-				if (num == 3)
+				if (selectedMission == 3)
 				{
 					Debug.Log("Mission 3");
 				}
 				else
 				{
-					if (num == 4)
+					if (selectedMission == 4)
 					{
 						Debug.Log("Mission 4");
 					}
