@@ -19,7 +19,7 @@ public class Level_Handler : MonoBehaviour
 	public GameObject[] Level_Mission_04;
 
 	/// <summary>
-	/// Only ever set to false in the shown code, so every IsInstantiated check passes and the level
+	/// Only ever set to false in this class, so every IsInstantiated check passes and the level
 	/// objects are toggled on each call.
 	/// </summary>
 	public bool IsInstantiated;
