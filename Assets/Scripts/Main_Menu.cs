@@ -124,7 +124,7 @@ public class Main_Menu : MonoBehaviour
 	/// </summary>
 	public virtual void AnimatedButton()
 	{
-		if (!(playRight >= 350))
+		if (playRight < 350)
 		{
 			// Frame-rate independent; the offset can overshoot 350 for a single frame before the
 			// next call clamps it.
@@ -136,7 +136,7 @@ public class Main_Menu : MonoBehaviour
 		}
 		if (playRight == 350)
 		{
-			if (!(musicRight >= 350))
+			if (musicRight < 350)
 			{
 				musicRight += speed * Time.deltaTime;
 			}
@@ -147,7 +147,7 @@ public class Main_Menu : MonoBehaviour
 		}
 		if (musicRight == 350)
 		{
-			if (!(soundRight >= 350))
+			if (soundRight < 350)
 			{
 				soundRight += speed * Time.deltaTime;
 			}
@@ -158,7 +158,7 @@ public class Main_Menu : MonoBehaviour
 		}
 		if (soundRight == 350)
 		{
-			if (!(rateRight >= 350))
+			if (rateRight < 350)
 			{
 				rateRight += speed * Time.deltaTime;
 			}
