@@ -10,10 +10,6 @@ public class MissionHandler : MonoBehaviour
 
 	public GameObject[] spawn;
 
-	public MissionHandler()
-	{
-	}
-
 	public virtual void Start()
 	{
 		Handle_Levels();

@@ -10,10 +10,6 @@ public class mobilebuttons : MonoBehaviour
 
 	public GUITexture shoot;
 
-	public mobilebuttons()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Touches are read in Update, but nothing is done with them yet.
