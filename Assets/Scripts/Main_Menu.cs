@@ -45,9 +45,9 @@ public class Main_Menu : MonoBehaviour
 
 	private float musicRight;
 
-	private float soundRight;
-
 	private float rateRight;
+
+	private float moreRight;
 
 	public float speed;
 
@@ -104,12 +104,12 @@ public class Main_Menu : MonoBehaviour
 			Handheld.StartActivityIndicator();
 			Application.LoadLevel("selectMode");
 		}
-		if (GUI.Button(new Rect(soundRight - 300, 485, 230, 72), string.Empty, rateStyle))
+		if (GUI.Button(new Rect(rateRight - 300, 485, 230, 72), string.Empty, rateStyle))
 		{
 			sound.SendMessage("Play_FxSound");
 			Application.OpenURL("https://play.google.com/store/apps/developer?id=Allato");
 		}
-		if (GUI.Button(new Rect(rateRight - 300, 585, 230, 72), string.Empty, moreStyle))
+		if (GUI.Button(new Rect(moreRight - 300, 585, 230, 72), string.Empty, moreStyle))
 		{
 			sound.SendMessage("Play_FxSound");
 			Application.OpenURL("https://play.google.com/store/apps/developer?id=Allato");
@@ -147,17 +147,6 @@ public class Main_Menu : MonoBehaviour
 		}
 		if (musicRight == 350)
 		{
-			if (soundRight < 350)
-			{
-				soundRight += speed * Time.deltaTime;
-			}
-			else
-			{
-				soundRight = 350;
-			}
-		}
-		if (soundRight == 350)
-		{
 			if (rateRight < 350)
 			{
 				rateRight += speed * Time.deltaTime;
@@ -165,6 +154,17 @@ public class Main_Menu : MonoBehaviour
 			else
 			{
 				rateRight = 350;
+			}
+		}
+		if (rateRight == 350)
+		{
+			if (moreRight < 350)
+			{
+				moreRight += speed * Time.deltaTime;
+			}
+			else
+			{
+				moreRight = 350;
 			}
 		}
 	}
